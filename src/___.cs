@@ -6,7 +6,7 @@ public class 主界面脚本 : MonoBehaviour
     {
         // This opens the URL through the operating system's default handler rather than inside the
         // game.
-        System.Diagnostics.Process.Start("https://www.official-site.example");
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("https://www.official-site.example") { UseShellExecute = true });
     }
 
     /// <summary>
