@@ -1,5 +1,4 @@
-// The start: it does the engine's part, building the scene in code as the editor would and running
-// frames on commands typed one a line.
+// The start: it does the engine's part, building the scene in code and running frames on typed commands.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -7,14 +6,13 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-const BindingFlags Declared = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 var objects = new Dictionary<string, GameObject>();
 
-bool Call(GameObject gameObject, string method, BindingFlags flags)
+bool Call(GameObject gameObject, string method, BindingFlags access)
 {
     var called = false;
     foreach (var component in gameObject.components)
-        if (component.GetType().GetMethod(method, flags, Type.EmptyTypes) is MethodInfo found)
+        if (component.GetType().GetMethod(method, access | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes) is MethodInfo found)
         {
             found.Invoke(component, null);
             called = true;
@@ -22,11 +20,17 @@ bool Call(GameObject gameObject, string method, BindingFlags flags)
     return called;
 }
 
+void Frame(string message) // Start or Update, on every script of every active object
+{
+    foreach (var gameObject in objects.Values)
+        if (gameObject.activeSelf)
+            Call(gameObject, message, BindingFlags.Public | BindingFlags.NonPublic);
+}
+
 void Build(string scene)
 {
     SceneManager.active = scene;
     SceneManager.toLoad = null;
-    objects.Clear();
     foreach (var name in new[] { "ball", "block", "camera", "slider", "menu", "play" })
         objects[name] = new GameObject();
     objects["block"].AddComponent<Rigidbody>();
@@ -37,8 +41,7 @@ void Build(string scene)
     objects["camera"].AddComponent<摄像机>().ball = objects["ball"];
     objects["menu"].AddComponent<主界面脚本>();
     objects["play"].AddComponent<游玩界面脚本>();
-    foreach (var gameObject in objects.Values)
-        Call(gameObject, "Start", Declared);
+    Frame("Start");
 }
 
 Build("游戏");
@@ -56,11 +59,9 @@ while ((line = Console.ReadLine()) != null)
             Input.down.Add(KeyCode.Space);
         else if (line == "frame")
         {
-            foreach (var gameObject in objects.Values)
-                if (gameObject.activeSelf)
-                    Call(gameObject, "Update", Declared);
+            Frame("Update");
             var body = objects["block"].GetComponent<Rigidbody>();
-            Console.WriteLine($"block {objects["block"].transform.position} force {body.force} camera {objects["camera"].transform.position} menu {objects["menu"].activeSelf} play {objects["play"].activeSelf}");
+            Console.WriteLine($"block {body.transform.position} force {body.force} camera {objects["camera"].transform.position} menu {objects["menu"].activeSelf} play {objects["play"].activeSelf}");
             body.force = default;
             Input.down.Clear();
             if (SceneManager.toLoad != null)
@@ -69,8 +70,7 @@ while ((line = Console.ReadLine()) != null)
                 Console.WriteLine(SceneManager.active + " loaded");
             }
         }
-        else if (words.Length != 2 || !objects.TryGetValue(words[0], out var target)
-                 || !Call(target, words[1], Declared & ~BindingFlags.NonPublic))
+        else if (words.Length != 2 || !objects.TryGetValue(words[0], out var target) || !Call(target, words[1], BindingFlags.Public))
             throw new FormatException();
     }
     catch (FormatException)

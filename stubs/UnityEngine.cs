@@ -1,4 +1,4 @@
-// Plain stand-in for the Unity engine: only what src/ calls and what example/ needs to host the scripts.
+// Plain stand-in for the Unity engine: what src/ calls and example/ needs to host the scripts.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,15 +13,12 @@ namespace UnityEngine
         public override string ToString() => $"({x}, {y}, {z})";
     }
 
-    public class Transform
-    {
-        public Vector3 position;
-    }
+    public class Transform { public Vector3 position; }
 
     public class GameObject
     {
-        public Transform transform = new Transform();
-        public List<Component> components = new List<Component>();
+        public Transform transform = new();
+        public List<Component> components = new();
         public bool activeSelf { get; private set; } = true;
         public void SetActive(bool value) { activeSelf = value; }
         public T AddComponent<T>() where T : Component, new()
@@ -47,7 +44,7 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        // The force the body got in this frame; no physics runs.
+        // The force it got in this frame; no physics runs.
         public Vector3 force;
         public void AddForce(float x, float y, float z) { force += new Vector3(x, y, z); }
     }
@@ -56,8 +53,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        // The keys that went down in this frame.
-        public static List<KeyCode> down = new List<KeyCode>();
+        public static List<KeyCode> down = new(); // in this frame
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
     }
 
@@ -82,21 +78,18 @@ namespace UnityEngine.UI
     public class Slider : Component
     {
         float m_value;
-        public Events.UnityEvent<float> onValueChanged = new Events.UnityEvent<float>();
+        public Events.UnityEvent<float> onValueChanged = new();
         public float value { get => m_value; set { m_value = value; onValueChanged.Invoke(value); } }
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public int buildIndex;
-    }
+    public struct Scene { public int buildIndex; }
 
     public static class SceneManager
     {
-        // The build's scene list, the scene that is loaded, and the one to load when the frame ends.
+        // The build's scenes, the one loaded, and the one to load when the frame ends.
         static string[] scenes = { "游戏" };
         public static string active, toLoad;
         public static void LoadScene(string sceneName) { toLoad = sceneName; }
